@@ -26,7 +26,7 @@ namespace ParkSimulate
 
         private void MainForm_Load(object sender, EventArgs e)
         {
-            cmbIP.Items.Add("203.0.113.10");
+            cmbIP.Items.Add(Properties.Settings.Default.ServerIP);
             cmbIP.SelectedIndex = 0;
             cmbPlateColor1.SelectedIndex = 0;
             cmbPlateColor2.SelectedIndex = 0;
