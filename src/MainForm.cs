@@ -21,6 +21,7 @@ namespace ParkSimulate
         private string cam_id1 = "900211";
         private string cam_id2 = "900212";
         private bool m_bExit = false;  //线程退出状态
+        private bool m_bHeart = false;  //心跳线程已启动
         private int linecount = 0; //当前消息行数
         private DateTime dtStart = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1)); //时间戳起点
 
@@ -35,9 +36,11 @@ namespace ParkSimulate
         private void btnHeart_Click(object sender, EventArgs e)
         {
             // The heartbeat loop reads these fields on every pass, so a later click picks up a
-            // changed server IP for every running loop.
+            // changed server IP for the running loop.
             url_carin = url_carin_temp.Replace("{ip}", cmbIP.Text);
             url_carout = url_carout_temp.Replace("{ip}", cmbIP.Text);
+            if (m_bHeart) return;
+            m_bHeart = true;
             ThreadPool.QueueUserWorkItem(new WaitCallback(RunSocket), null);
         }
 
@@ -48,15 +51,17 @@ namespace ParkSimulate
         private void RunSocket(object obj)
         {
             // Nothing in the shown code sets m_bExit, so the loop runs until the process ends.
-            // Each click on btnHeart queues another loop, and with two clicks heartbeats go out
-            // twice every 3 seconds.
+            // Only the first click on btnHeart queues it.
             while (!m_bExit)
             {
                 // The sleep comes before the first send, so the first heartbeat goes out 3 seconds
                 // after the click.
                 System.Threading.Thread.Sleep(3000);
-                PostForm_heartbeat(url_carin, txtParkID1.Text.Trim(),cam_id1);
-                PostForm_heartbeat(url_carout, txtParkID2.Text.Trim(),cam_id2);
+                // The park IDs are read on the UI thread, which owns the text boxes.
+                string park_id1 = "", park_id2 = "";
+                this.Invoke(new EventHandler(delegate { park_id1 = txtParkID1.Text.Trim(); park_id2 = txtParkID2.Text.Trim(); }));
+                PostForm_heartbeat(url_carin, park_id1,cam_id1);
+                PostForm_heartbeat(url_carout, park_id2,cam_id2);
             }
         }
 
@@ -103,6 +108,7 @@ namespace ParkSimulate
             {
                 AddMessage(ee.Message);
             }          
+            webClient.Dispose();
         }
 
         private void PostForm_online(string url, string park_id,string cam_id, string plate_num, string plate_color)
@@ -128,6 +134,7 @@ namespace ParkSimulate
             {
                 AddMessage(ee.Message);
             }    
+            webClient.Dispose();
         }
         
         /// <summary>
