@@ -91,14 +91,14 @@ namespace ParkSimulate
             AddMessage(park_id + " --- 心跳通知");
             WebClient webClient = new WebClient();
 
-            NameValueCollection postVarso = new NameValueCollection();
-            postVarso.Add("type", "heartbeat");
-            postVarso.Add("park_id", park_id);
-            postVarso.Add("cam_id", cam_id);
+            NameValueCollection postVars = new NameValueCollection();
+            postVars.Add("type", "heartbeat");
+            postVars.Add("park_id", park_id);
+            postVars.Add("cam_id", cam_id);
             
             try
             {
-                byte[] rep = webClient.UploadValues(url, "POST", postVarso);
+                byte[] rep = webClient.UploadValues(url, "POST", postVars);
                 // Encoding.Default is the system ANSI code page, so the reply is decoded as the
                 // server's bytes only when both sides use that code page.
                 string rev = System.Text.Encoding.Default.GetString(rep);
@@ -115,18 +115,18 @@ namespace ParkSimulate
         {
             WebClient webClient = new WebClient();
 
-            NameValueCollection postVarso = new NameValueCollection();
-            postVarso.Add("type", "online");
-            postVarso.Add("park_id", park_id);
-            postVarso.Add("cam_id", cam_id);
-            postVarso.Add("start_time", GetNowTimestamp().ToString());
-            postVarso.Add("plate_num", plate_num);
-            postVarso.Add("confidence", "24");
-            postVarso.Add("plate_color", plate_color);
+            NameValueCollection postVars = new NameValueCollection();
+            postVars.Add("type", "online");
+            postVars.Add("park_id", park_id);
+            postVars.Add("cam_id", cam_id);
+            postVars.Add("start_time", GetNowTimestamp().ToString());
+            postVars.Add("plate_num", plate_num);
+            postVars.Add("confidence", "24");
+            postVars.Add("plate_color", plate_color);
             
             try
             {
-                byte[] rep = webClient.UploadValues(url, "POST", postVarso);
+                byte[] rep = webClient.UploadValues(url, "POST", postVars);
                 string rev = System.Text.Encoding.Default.GetString(rep);
                 AddMessage(rev);
             }
