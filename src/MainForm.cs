@@ -41,14 +41,14 @@ namespace ParkSimulate
             url_carout = url_carout_temp.Replace("{ip}", cmbIP.Text);
             if (m_bHeart) return;
             m_bHeart = true;
-            ThreadPool.QueueUserWorkItem(new WaitCallback(RunSocket), null);
+            ThreadPool.QueueUserWorkItem(new WaitCallback(RunHeartbeat), null);
         }
 
         /// <summary>
         /// 循环发送心跳的线程
         /// </summary>
         /// <param name="obj"></param>
-        private void RunSocket(object obj)
+        private void RunHeartbeat(object obj)
         {
             // Nothing in the shown code sets m_bExit, so the loop runs until the process ends.
             // Only the first click on btnHeart queues it.
