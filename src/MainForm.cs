@@ -145,8 +145,7 @@ namespace ParkSimulate
         {
             // Seconds since 1970 measured in local time, since dtStart is midnight of 1970-01-01
             // converted to local time. The int cast holds until the count passes Int32.MaxValue.
-            int timestamp = (int)(DateTime.Now - dtStart).TotalSeconds;
-            return timestamp;
+            return (int)(DateTime.Now - dtStart).TotalSeconds;
         }
 
         private void AddMessage(string msg)
