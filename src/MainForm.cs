@@ -50,7 +50,7 @@ namespace ParkSimulate
         /// <param name="obj"></param>
         private void RunHeartbeat(object obj)
         {
-            // Nothing in the shown code sets m_bExit, so the loop runs until the process ends.
+            // Nothing sets m_bExit, so the loop runs until the process ends.
             // Only the first click on btnHeart queues it.
             while (!m_bExit)
             {
